@@ -37,10 +37,9 @@ public class AnimationFinished : MonoBehaviour
     IEnumerator Timermethod()
     {
         yield return new WaitForSeconds(0f);
-        // At Time.time = startTime + 65.5, t = 61.6, which shows "1:1.60".
         float t = Time.time - (startTime + 3.9f);
         minutes = ((int)t / 60).ToString();
-        seconds = (t % 60f).ToString("f2");
+        seconds = (t % 60f).ToString("00.00");
         timerText.text = minutes + ":" + seconds;
     }
     public void method()

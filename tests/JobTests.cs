@@ -44,6 +44,13 @@ public class JobTests
     }
 
     [Fact]
+    public void TimerShowsTheRaceTimeWithTwoDigitSeconds()
+    {
+        Program.Play("65.5");
+        Assert.Equal("1:01.60", canvas.GetChild(5).gameObject.GetComponent<Text>().text);
+    }
+
+    [Fact]
     public void CameraMovesBothWaysEachWithAnInterstitial()
     {
         Animator camera = GameObject.Find("MenuCamera").GetComponent<Animator>();
