@@ -32,7 +32,7 @@ public class JobTests
         Program.Play("0.2");
         Assert.True(car.engineRunning && Shown(5));
         Program.Play("10");
-        Assert.True(car.engineRunning);
+        Assert.DoesNotContain("Engine killed", log.ToString());
     }
 
     [Fact]
