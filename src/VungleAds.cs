@@ -14,6 +14,10 @@ public class VungleAds : MonoBehaviour
     /// exists only while at least one placement is listed.
     /// </summary>
     List<string> placementIdList; //Pragmatically adding the placement's to the list
+    Action<string> adStarted, logged;
+    Action<string, AdFinishedEventArgs> adFinished;
+    Action<string, bool> playableChanged;
+    Action initialized;
 
     void Start()
     {
@@ -23,6 +27,14 @@ public class VungleAds : MonoBehaviour
     void Update()
     {
 
+    }
+    void OnDestroy()
+    {
+        Vungle.onAdStartedEvent -= adStarted;
+        Vungle.onAdFinishedEvent -= adFinished;
+        Vungle.adPlayableEvent -= playableChanged;
+        Vungle.onLogEvent -= logged;
+        Vungle.onInitializeEvent -= initialized;
     }
     //Called for first placement button when clicked
     public void onPlayPlacement1()
@@ -46,15 +58,13 @@ public class VungleAds : MonoBehaviour
     //Init the Vungle Events
     void initializeEventHandlers()
     {
-        // The handlers are lambdas, so they cannot be unsubscribed, and each further call of this
-        // method would add another set.
-        Vungle.onAdStartedEvent += (placementID) =>
+        Vungle.onAdStartedEvent += adStarted = (placementID) =>
         {
             //Ad did start
             Debug.Log("Ad " + placementID + " is starting!  Pause your game  animation or sound here.");
         };
         //Mention what to do when the video ads is finished playing
-        Vungle.onAdFinishedEvent += (placementID, args) =>
+        Vungle.onAdFinishedEvent += adFinished = (placementID, args) =>
         {
             Debug.Log("Ad finished - placementID " + placementID +
                       ", was call to action clicked:" + args.WasCallToActionClicked +
@@ -62,7 +72,7 @@ public class VungleAds : MonoBehaviour
             //Unpause your game  or unmute your game sound here
         };
         //callback when the placement's are available or not. This function will get callbacks at frequent interval for every placement
-        Vungle.adPlayableEvent += (placementID, adPlayable) =>
+        Vungle.adPlayableEvent += playableChanged = (placementID, adPlayable) =>
         {
 
             Debug.Log("Ad's playable state has been changed! placementID "
@@ -71,12 +81,12 @@ public class VungleAds : MonoBehaviour
             placements[placementID] = adPlayable; //Update the placment id is-playable status
         };
         //Callback for error logging.
-        Vungle.onLogEvent += log =>
+        Vungle.onLogEvent += logged = log =>
         {
             Debug.Log("Log: " + log);
         };
         //Callback when the sdk is initialized
-        Vungle.onInitializeEvent += () =>
+        Vungle.onInitializeEvent += initialized = () =>
         {
             //SDK initialize
             Debug.Log("SDK initialized");

@@ -125,6 +125,8 @@ public static class Engine
 
     public static void Load(Action buildScene)
     {
+        foreach (object component in objects.SelectMany(o => o.components))
+            Call(component, "OnDestroy");
         objects.Clear();
         routines.Clear();
         started.Clear();

@@ -79,10 +79,11 @@ public class JobTests
     [Fact]
     public void VungleAdPlaysOnceReadyThenIsNotReady()
     {
+        Program.LoadRace();
         Program.Play("0.2");
         Program.Play("onPlayPlacement1");
         Assert.Contains("Ad DEFAULT52538 is starting!", log.ToString());
-        Assert.Contains("Ad finished - placementID DEFAULT52538", log.ToString());
+        Assert.Equal(2, log.ToString().Split("Ad finished - placementID").Length);
         Program.Play("onPlayPlacement1");
         Assert.Contains("Log: No ad is ready for placement DEFAULT52538", log.ToString());
     }
