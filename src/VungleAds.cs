@@ -50,9 +50,7 @@ public class VungleAds : MonoBehaviour
         string[] placementIdArray = new string[placements.Keys.Count];
         placements.Keys.CopyTo(placementIdArray, 0);
         placementIdList = new List<string>(placementIdArray);
-        string appId;
-        appId = androidAppID;
-        Vungle.init(appId, placementIdArray);
+        Vungle.init(androidAppID, placementIdArray);
         initializeEventHandlers();
     }
     //Init the Vungle Events
