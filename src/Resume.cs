@@ -7,13 +7,13 @@ public class Resume : MonoBehaviour {
 	{
 
 		// Needs an active RCCCanvas; children 8, 9 and 11 are picked by sibling order.
-		GameObject topPanel = GameObject.Find("RCCCanvas").transform.GetChild(8).gameObject;
-		topPanel.SetActive (false);
-		GameObject pausePanel = GameObject.Find ("RCCCanvas").transform.GetChild (9).gameObject;
-		pausePanel.SetActive (true);
+		GameObject pausePanel = GameObject.Find("RCCCanvas").transform.GetChild(8).gameObject;
+		pausePanel.SetActive (false);
+		GameObject missions = GameObject.Find ("RCCCanvas").transform.GetChild (9).gameObject;
+		missions.SetActive (true);
 
-		GameObject app = GameObject.Find ("RCCCanvas").transform.GetChild (11).gameObject;
-		app.SetActive (true);
+		GameObject adPanel = GameObject.Find ("RCCCanvas").transform.GetChild (11).gameObject;
+		adPanel.SetActive (true);
 		Time.timeScale = 1;
 	}
 }
